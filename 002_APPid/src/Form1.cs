@@ -226,9 +226,9 @@ namespace APP_id
         void przeslij_dane()
         {
             // Katalog z którego wystartował program
-            string sciezka = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-            // CodeBase yields the directory that holds the executable, so the file is written
-            // beside the program.
+            string sciezka = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            // Location is the executable's path (CodeBase is a file:// URI under Mono), so the file
+            // is written beside the program.
             string plik = sciezka + "\\ppc_id.bin";
 
             //Kasowanie poprzedniego pliku

@@ -791,6 +791,7 @@ namespace MapViewer
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
             this.Location = new System.Drawing.Point(0, 0);
+            this.Menu = this.mainMenu1;
             this.MinimizeBox = false;
             this.Name = "okno_glowne";
             this.Text = "BradeVel CE";

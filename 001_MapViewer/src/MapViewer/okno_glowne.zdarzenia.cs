@@ -1,0 +1,276 @@
+using System;
+using System.Windows.Forms;
+
+namespace MapViewer
+{
+    public partial class okno_glowne : Form
+    {
+        private void menuItem3_Click_1(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem_trasa_edytuj_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem_Komputer_trasy_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem_trasa_otworz_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem_trasa_zapisz_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem_wlacz_zapis_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem_nowa_sciezka_usun_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem_komputer_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem_otworz_usun_plik_sciezki_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem_zapisz_sciezke_do_pliku_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem_nowy_waypoint_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem_przegladaj_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem_otworz_z_pliku_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem_zapisz_do_pliku_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem_wczytaj_mape_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem_opcje_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem_o_programie_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem_zakoncz_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem2_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem4_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void pokaz_okno_gps_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem_ustawienia_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void menuItem3_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void pictureBox_obrazek_MouseMove(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void pictureBox_obrazek_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void pictureBox_obrazek_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void timer_odczyt_Tick(object sender, EventArgs e)
+        {
+        }
+
+        private void serialPort_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
+        {
+        }
+
+        private void pictureBox_minus_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void pictureBox_minus_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void pictureBox_minus_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void pictureBox_plus_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void pictureBox_plus_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void pictureBox_plus_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void timer_brak_aktywacji_Tick(object sender, EventArgs e)
+        {
+        }
+
+        private void timer_gps_Tick(object sender, EventArgs e)
+        {
+        }
+
+        private void pictureBox_max_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void pictureBox_max_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void pictureBox_max_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void pictureBox_trasa_rysuj_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void pictureBox_trasa_rysuj_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void pictureBox_trasa_rysuj_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void pictureBox_trasa_gumoj_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void pictureBox_trasa_gumoj_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void pictureBox_trasa_gumoj_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void pictureBox_trasa_koniec_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void pictureBox_trasa_koniec_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void pictureBox_trasa_koniec_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void timer_zamknij_port_Tick(object sender, EventArgs e)
+        {
+        }
+
+        private void picture_lewy_dol_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void picture_m5_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void picture_m4_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void picture_m6_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void picture_m3_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void picture_m2_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void picture_m1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void picture_zamknij_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void pictureBox_GPS_start_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void pictureBox_menu_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void timer_przesuwanie_dozwolone_Tick(object sender, EventArgs e)
+        {
+        }
+
+        private void timer_bateria_Tick(object sender, EventArgs e)
+        {
+        }
+
+        private void timer_usypianie_Tick(object sender, EventArgs e)
+        {
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+        }
+
+        private void Form1_Closed(object sender, EventArgs e)
+        {
+        }
+
+        private void okno_glowne_Activated(object sender, EventArgs e)
+        {
+        }
+
+        private void Form1_Resize(object sender, EventArgs e)
+        {
+        }
+
+        private void Form1_KeyDown(object sender, KeyEventArgs e)
+        {
+        }
+    }
+}
