@@ -81,22 +81,6 @@ namespace MapViewer
         {
         }
 
-        private void menuItem4_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void pokaz_okno_gps_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void menuItem_ustawienia_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void menuItem3_Click(object sender, EventArgs e)
-        {
-        }
-
         private void pictureBox_obrazek_MouseMove(object sender, MouseEventArgs e)
         {
         }
@@ -106,14 +90,6 @@ namespace MapViewer
         }
 
         private void pictureBox_obrazek_MouseUp(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void timer_odczyt_Tick(object sender, EventArgs e)
-        {
-        }
-
-        private void serialPort_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
         }
 
@@ -142,10 +118,6 @@ namespace MapViewer
         }
 
         private void timer_brak_aktywacji_Tick(object sender, EventArgs e)
-        {
-        }
-
-        private void timer_gps_Tick(object sender, EventArgs e)
         {
         }
 
@@ -197,10 +169,6 @@ namespace MapViewer
         {
         }
 
-        private void timer_zamknij_port_Tick(object sender, EventArgs e)
-        {
-        }
-
         private void picture_lewy_dol_Click(object sender, EventArgs e)
         {
         }
@@ -233,10 +201,6 @@ namespace MapViewer
         {
         }
 
-        private void pictureBox_GPS_start_Click(object sender, EventArgs e)
-        {
-        }
-
         private void pictureBox_menu_Click(object sender, EventArgs e)
         {
         }
@@ -250,14 +214,6 @@ namespace MapViewer
         }
 
         private void timer_usypianie_Tick(object sender, EventArgs e)
-        {
-        }
-
-        private void Form1_Load(object sender, EventArgs e)
-        {
-        }
-
-        private void Form1_Closed(object sender, EventArgs e)
         {
         }
 
