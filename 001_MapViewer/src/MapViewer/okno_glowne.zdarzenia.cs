@@ -5,6 +5,9 @@ namespace MapViewer
 {
     public partial class okno_glowne : Form
     {
+        // rysowanie trasy stukniecia w mape
+        private bool rysowanie_trasy;
+
         private void menuItem3_Click_1(object sender, EventArgs e)
         {
         }
@@ -61,10 +64,6 @@ namespace MapViewer
         {
         }
 
-        private void menuItem_wczytaj_mape_Click(object sender, EventArgs e)
-        {
-        }
-
         private void menuItem_opcje_Click(object sender, EventArgs e)
         {
         }
@@ -81,55 +80,7 @@ namespace MapViewer
         {
         }
 
-        private void pictureBox_obrazek_MouseMove(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void pictureBox_obrazek_MouseDown(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void pictureBox_obrazek_MouseUp(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void pictureBox_minus_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void pictureBox_minus_MouseDown(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void pictureBox_minus_MouseUp(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void pictureBox_plus_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void pictureBox_plus_MouseDown(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void pictureBox_plus_MouseUp(object sender, MouseEventArgs e)
-        {
-        }
-
         private void timer_brak_aktywacji_Tick(object sender, EventArgs e)
-        {
-        }
-
-        private void pictureBox_max_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void pictureBox_max_MouseDown(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void pictureBox_max_MouseUp(object sender, MouseEventArgs e)
         {
         }
 
@@ -205,10 +156,6 @@ namespace MapViewer
         {
         }
 
-        private void timer_przesuwanie_dozwolone_Tick(object sender, EventArgs e)
-        {
-        }
-
         private void timer_bateria_Tick(object sender, EventArgs e)
         {
         }
@@ -221,12 +168,5 @@ namespace MapViewer
         {
         }
 
-        private void Form1_Resize(object sender, EventArgs e)
-        {
-        }
-
-        private void Form1_KeyDown(object sender, KeyEventArgs e)
-        {
-        }
     }
 }
