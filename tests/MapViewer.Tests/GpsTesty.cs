@@ -20,9 +20,8 @@ namespace MapViewer.Tests
         {
             string plik = Path.GetTempFileName();
             File.WriteAllText(plik, Gga("GPGGA,123456.00,5213.8000,N,02100.6000,E,1,07,0.9,105.4,M,0.0,M,,"));
-            using (var okno = new okno_glowne())
+            using (var okno = Pomoc.Okno())
             {
-                okno.Show();
                 okno.nazwa_portu = plik;
                 okno.menuItem_GPS_Start.PerformClick();
                 Assert.True(okno.gps_wlaczony);
@@ -47,9 +46,8 @@ namespace MapViewer.Tests
         [Fact]
         public void PortKtoregoNieMaDajeKomunikat()
         {
-            using (var okno = new okno_glowne())
+            using (var okno = Pomoc.Okno())
             {
-                okno.Show();
                 okno.nazwa_portu = "/nie/ma/portu";
                 string komunikat = Pomoc.Dialog(() => okno.menuItem_GPS_Start.PerformClick());
                 Assert.Contains("/nie/ma/portu", komunikat);

@@ -45,9 +45,8 @@ namespace MapViewer.Tests
         public void OtwarciaMapyRogiNaRogachObrazu()
         {
             string plik = PlikMapy(52240000, 21000000, 52220000, 21040000);
-            using (var okno = new okno_glowne())
+            using (var okno = Pomoc.Okno())
             {
-                okno.Show();
                 Assert.True(okno.wczytaj_mape(plik));
                 float w = okno.pictureBox_obrazek.Width / 2f, h = okno.pictureBox_obrazek.Height / 2f;
                 Assert.Equal(new PointF(w - 20, h - 10), okno.na_ekran(52.24, 21.0));
@@ -69,9 +68,8 @@ namespace MapViewer.Tests
         [Fact]
         public void PowiekszenieWGranicachZeSrodkiem()
         {
-            using (var okno = new okno_glowne())
+            using (var okno = Pomoc.Okno())
             {
-                okno.Show();
                 okno.wczytaj_mape(PlikMapy(52240000, 21000000, 52220000, 21040000));
                 float w = okno.pictureBox_obrazek.Width / 2f, h = okno.pictureBox_obrazek.Height / 2f;
                 for (int i = 0; i < 4; i++) Pomoc.Zdarzenie(okno, "pictureBox_plus_Click");

@@ -10,9 +10,8 @@ namespace MapViewer.Tests
         [Fact]
         public void OknoGlowneMaMenuMapaGpsStart()
         {
-            using (var okno = new okno_glowne())
+            using (var okno = Pomoc.Okno())
             {
-                okno.Show();
                 Assert.Equal(new[] { "Mapa", "GPS", "   GPS-START" }, okno.Menu.MenuItems.Cast<System.Windows.Forms.MenuItem>().Select(m => m.Text));
                 Assert.Equal(new System.Drawing.Size(240, 320), okno.ClientSize);
             }

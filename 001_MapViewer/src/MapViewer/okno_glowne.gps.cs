@@ -30,6 +30,15 @@ namespace MapViewer
             ustaw_panele_info();
 
             pictureBox_GPS_start.Image = imageList_str_gl.Images[obraz_gps_start];
+            pictureBox_menu.Image = imageList_str_gl.Images[obraz_menu];
+
+            energia = 1;
+            odleglosc_do_sciezki = 50;
+            dzwiek = true;
+            glosnosc = 50;
+            timer_bateria_Tick(this, EventArgs.Empty);
+
+            if (sprawdz_aktywacje() != 1) timer_brak_aktywacji.Enabled = true;
         }
 
         private void menuItem3_Click(object sender, EventArgs e)

@@ -235,6 +235,7 @@ namespace MapViewer
 
         private void pictureBox_obrazek_MouseDown(object sender, MouseEventArgs e)
         {
+            wlacz_swiatla();
             if (mapa == null) return;
             if (rysowanie_trasy)
             {

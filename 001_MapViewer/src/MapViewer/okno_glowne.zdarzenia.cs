@@ -64,26 +64,6 @@ namespace MapViewer
         {
         }
 
-        private void menuItem_opcje_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void menuItem_o_programie_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void menuItem_zakoncz_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void menuItem2_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void timer_brak_aktywacji_Tick(object sender, EventArgs e)
-        {
-        }
-
         private void pictureBox_trasa_rysuj_Click(object sender, EventArgs e)
         {
         }
@@ -117,54 +97,6 @@ namespace MapViewer
         }
 
         private void pictureBox_trasa_koniec_MouseUp(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void picture_lewy_dol_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void picture_m5_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void picture_m4_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void picture_m6_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void picture_m3_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void picture_m2_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void picture_m1_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void picture_zamknij_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void pictureBox_menu_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void timer_bateria_Tick(object sender, EventArgs e)
-        {
-        }
-
-        private void timer_usypianie_Tick(object sender, EventArgs e)
-        {
-        }
-
-        private void okno_glowne_Activated(object sender, EventArgs e)
         {
         }
 

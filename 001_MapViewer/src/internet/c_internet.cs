@@ -32,6 +32,7 @@ namespace internet
                   StreamReader readStream = new StreamReader(receiveStream, encode);
 
                   wynik = readStream.ReadToEnd();
+                  myHttpWebResponse.Close(); // frees the connection for the next request
                   return 1;
 
               }
