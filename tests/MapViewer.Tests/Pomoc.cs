@@ -52,20 +52,37 @@ namespace MapViewer.Tests
                 .Invoke(okno, new object[] { null, e ?? EventArgs.Empty });
         }
 
-        // wykonuje akcje programu, ktora otwiera dialog; dialog dostaje "obsluga" (domyslnie: zamkniecie);
-        // zwraca tresc komunikatu albo tytul dialogu (null, gdy zaden sie nie otworzyl)
+        // wykonuje akcje programu z dialogiem pliku: dialog ma juz nazwe pliku, test wciska Open / Save
+        public static string Plik(Action akcja, FileDialog dialog, string plik)
+        {
+            dialog.FileName = plik;
+            return Dialog(akcja, d => Kontrolki(d).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick());
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Kontrolki(Control c)
+        {
+            foreach (Control k in c.Controls)
+            {
+                yield return k;
+                foreach (Control w in Kontrolki(k)) yield return w;
+            }
+        }
+
+        // wykonuje akcje programu, ktora otwiera dialog; pierwszy dialog dostaje "obsluga" (domyslnie:
+        // zamkniecie), kolejne sa zamykane; zwraca tresc komunikatu albo tytul ostatniego dialogu
         public static string Dialog(Action akcja, Action<Form> obsluga = null)
         {
             string tekst = null;
+            var obsluzone = new System.Collections.Generic.HashSet<Form>();
             var t = new System.Windows.Forms.Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
-                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is okno_glowne));
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is okno_glowne) && !obsluzone.Contains(f));
                 if (d == null) return;
-                t.Stop();
                 var pole = d.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 tekst = pole != null ? (string)pole.GetValue(d) : d.Text;
-                if (obsluga != null) obsluga(d); else d.Close();
+                if (obsluga != null && obsluzone.Count == 0) obsluga(d); else d.Close();
+                obsluzone.Add(d);
             };
             t.Start();
             akcja();

@@ -120,6 +120,7 @@ namespace MapViewer
             info_satelity.wartosc = odczyt_gps.satelity.ToString();
             info_czas.wartosc = odczyt_gps.czas;
             label_status_bar.Text = szer.ToString("F5") + "  " + dl.ToString("F5");
+            odczyt_trasy();
             podazaj_za_gps();
         }
 

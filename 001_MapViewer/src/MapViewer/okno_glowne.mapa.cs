@@ -117,6 +117,8 @@ namespace MapViewer
                 g.DrawImage(mapa, lg.X, lg.Y, (float)(mapa.Width * powiekszenie), (float)(mapa.Height * powiekszenie));
 
                 rysuj_sciezke(g, trasa_o, Color.Blue, true);
+                rysuj_sciezke(g, sciezka_o, Color.Green, true);
+                rysuj_sciezke(g, waypointy, Color.Magenta, false);
 
                 if (gps_wlaczony && odczyt_gps.odczyt_prawidlowy == 1)
                 {

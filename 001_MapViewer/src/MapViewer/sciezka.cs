@@ -53,6 +53,42 @@ namespace MapViewer
 
         }
 
+        /// <summary>
+        /// Zapisuje sciezke do pliku tekstowego: nazwa, opis, potem punkty "szerokosc;dlugosc"
+        /// od najstarszego
+        /// </summary>
+        public void zapisz(string plik)
+        {
+            punkt_sciezki[] p = punkty.ToArray();
+            System.Array.Reverse(p);
+
+            using (System.IO.StreamWriter w = new System.IO.StreamWriter(plik))
+            {
+                w.WriteLine(nazwa_sciezki);
+                w.WriteLine(opis_sciezki);
+                foreach (punkt_sciezki q in p)
+                    w.WriteLine(q.szerokosc.ToString("R", System.Globalization.CultureInfo.InvariantCulture) + ";" + q.dlugosc.ToString("R", System.Globalization.CultureInfo.InvariantCulture));
+            }
+        }
+
+        /// <summary>
+        /// Wczytuje sciezke zapisana przez zapisz; linia, ktora nie jest punktem: FormatException
+        /// </summary>
+        public static sciezka wczytaj(string plik)
+        {
+            string[] linie = System.IO.File.ReadAllLines(plik);
+            sciezka s = new sciezka(linie.Length > 0 ? linie[0] : "", linie.Length > 1 ? linie[1] : "");
+
+            for (int i = 2; i < linie.Length; i++)
+            {
+                if (linie[i].Trim().Length == 0) continue;
+                string[] w = linie[i].Split(';');
+                if (w.Length != 2) throw new System.FormatException("Linia " + (i + 1) + " nie jest punktem");
+                s.punkty.Push(new punkt_sciezki(double.Parse(w[0], System.Globalization.CultureInfo.InvariantCulture), double.Parse(w[1], System.Globalization.CultureInfo.InvariantCulture)));
+            }
+            return s;
+        }
+
     }
 
 }
