@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace MapViewer.Tests
@@ -40,6 +41,21 @@ namespace MapViewer.Tests
                 okno.menuItem_GPS_Start.PerformClick();
                 Assert.False(okno.gps_wlaczony);
                 Assert.False(okno.timer_odczyt.Enabled);
+            }
+        }
+
+        [Fact]
+        public void PanelPrzesuwanyTylkoWcisnietymRysikiem()
+        {
+            using (var okno = Pomoc.Okno())
+            {
+                var ruch = typeof(System.Windows.Forms.Control).GetMethod("OnMouseMove", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                var start = okno.info_czas.Location;
+                Pomoc.Zdarzenie(okno, "info_czas_MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                ruch.Invoke(okno.info_czas, new object[] { new MouseEventArgs(MouseButtons.None, 0, 8, 3, 0) });
+                Assert.Equal(start, okno.info_czas.Location);
+                ruch.Invoke(okno.info_czas, new object[] { new MouseEventArgs(MouseButtons.Left, 0, 8, 3, 0) });
+                Assert.Equal(new System.Drawing.Point(start.X + 3, start.Y - 2), okno.info_czas.Location);
             }
         }
 
