@@ -24,7 +24,6 @@ namespace MapViewer
         /// </summary>
         public double licz_odleglosc_punkt_trasa()
         {
-            gps.c_kat_predkosc obliczenia = new gps.c_kat_predkosc();
             double szer = okno.odczyt_gps.szerokosc, dl = okno.odczyt_gps.dlugosc;
             punkt_sciezki[] p = trasa.punkty.ToArray();
             double wsp = Math.Cos(szer * Math.PI / 180);   // dlugosc skrocona do miary szerokosci
@@ -36,7 +35,7 @@ namespace MapViewer
                 double ax = (b.dlugosc - a.dlugosc) * wsp, ay = b.szerokosc - a.szerokosc;
                 double px = (dl - a.dlugosc) * wsp, py = szer - a.szerokosc;
                 double t = (ax == 0 && ay == 0) ? 0 : Math.Max(0, Math.Min(1, (px * ax + py * ay) / (ax * ax + ay * ay)));
-                double odl = obliczenia.licz_odleglosc(szer, dl, a.szerokosc + t * (b.szerokosc - a.szerokosc), a.dlugosc + t * (b.dlugosc - a.dlugosc));
+                double odl = okno.kat_predkosc_srednie.licz_odleglosc(szer, dl, a.szerokosc + t * (b.szerokosc - a.szerokosc), a.dlugosc + t * (b.dlugosc - a.dlugosc));
                 if (min < 0 || odl < min) min = odl;
             }
             return Math.Max(min, 0);

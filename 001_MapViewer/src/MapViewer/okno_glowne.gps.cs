@@ -64,8 +64,7 @@ namespace MapViewer
 
             try
             {
-                if (port != null) port.Close();   // port jeszcze nie zamkniety po poprzednim stopie
-                timer_zamknij_port.Enabled = false;
+                timer_zamknij_port_Tick(this, EventArgs.Empty);   // port jeszcze nie zamkniety po poprzednim stopie
                 port = new serial.Rs232(nazwa_portu);
             }
             catch

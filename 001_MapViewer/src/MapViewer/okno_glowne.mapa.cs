@@ -88,10 +88,17 @@ namespace MapViewer
         /// </summary>
         internal PointF na_ekran(double szer, double dl)
         {
-            double px = (dl - mapa_dl_lewo) / (mapa_dl_prawo - mapa_dl_lewo) * mapa.Width;
-            double py = (mapa_szer_gora - szer) / (mapa_szer_gora - mapa_szer_dol) * mapa.Height;
+            double px, py;
+            na_mape(szer, dl, out px, out py);
             return new PointF((float)((px - srodek_x) * powiekszenie + pictureBox_obrazek.Width / 2.0),
                               (float)((py - srodek_y) * powiekszenie + pictureBox_obrazek.Height / 2.0));
+        }
+
+        // piksel mapy dla szerokosci i dlugosci
+        private void na_mape(double szer, double dl, out double px, out double py)
+        {
+            px = (dl - mapa_dl_lewo) / (mapa_dl_prawo - mapa_dl_lewo) * mapa.Width;
+            py = (mapa_szer_gora - szer) / (mapa_szer_gora - mapa_szer_dol) * mapa.Height;
         }
 
         internal punkt_sciezki z_ekranu(double x, double y)
@@ -128,9 +135,7 @@ namespace MapViewer
                     g.DrawLine(new Pen(Color.Red, 2), p.X, p.Y, p.X + (float)(15 * Math.Sin(kat)), p.Y - (float)(15 * Math.Cos(kat)));
                 }
             }
-            Image stary = pictureBox_obrazek.Image;
-            pictureBox_obrazek.Image = widok;
-            if (stary != null) stary.Dispose();
+            zamien_obraz(pictureBox_obrazek, widok);
 
             procent_powiekszenia.Text = (int)(powiekszenie * 100) + "%";
             rysuj_skale();
@@ -161,8 +166,13 @@ namespace MapViewer
                 g.FillRectangle(Brushes.Black, 0, wys - 3, szer, 3);
                 g.DrawString(odl >= 1000 ? (odl / 1000).ToString("F1") + " km" : odl.ToString("F0") + " m", new Font("Tahoma", 7F, FontStyle.Regular), Brushes.Black, 0, -1);
             }
-            Image stary = pictureBox_skala.Image;
-            pictureBox_skala.Image = skala;
+            zamien_obraz(pictureBox_skala, skala);
+        }
+
+        private void zamien_obraz(PictureBox pole, Image obraz)
+        {
+            Image stary = pole.Image;
+            pole.Image = obraz;
             if (stary != null) stary.Dispose();
         }
 
@@ -195,13 +205,20 @@ namespace MapViewer
         private void pictureBox_max_Click(object sender, EventArgs e)
         {
             pelny_ekran = !pelny_ekran;
+            pictureBox_skala.Visible = procent_powiekszenia.Visible = !pelny_ekran;
+            pokaz_panele_info();
+        }
 
+        /// <summary>
+        /// Panele widoczne wedlug flag info_*_v (poza pelnym ekranem), ulozone przez ustaw_panele_info
+        /// </summary>
+        private void pokaz_panele_info()
+        {
             info_polozenie.Visible = !pelny_ekran && info_polozenie_v;
             info_predkosc.Visible = !pelny_ekran && info_predkosc_v;
             info_wysokosc.Visible = !pelny_ekran && info_wysokosc_v;
             info_satelity.Visible = !pelny_ekran && info_satelity_v;
             info_czas.Visible = !pelny_ekran && info_czas_v;
-            pictureBox_skala.Visible = procent_powiekszenia.Visible = !pelny_ekran;
             if (!pelny_ekran) ustaw_panele_info();
         }
 
@@ -281,11 +298,7 @@ namespace MapViewer
         private void podazaj_za_gps()
         {
             if (mapa == null) return;
-            if (przesuwanie_dozwolone)
-            {
-                srodek_x = (odczyt_gps.dlugosc - mapa_dl_lewo) / (mapa_dl_prawo - mapa_dl_lewo) * mapa.Width;
-                srodek_y = (mapa_szer_gora - odczyt_gps.szerokosc) / (mapa_szer_gora - mapa_szer_dol) * mapa.Height;
-            }
+            if (przesuwanie_dozwolone) na_mape(odczyt_gps.szerokosc, odczyt_gps.dlugosc, out srodek_x, out srodek_y);
             odswiez_mape();
         }
 

@@ -61,7 +61,7 @@ namespace MapViewer
                 miejsca[i].Visible = i < pozycje.Length;
                 if (i >= pozycje.Length) continue;
                 if (pozycje[i].Enabled)
-                    miejsca[i].Image = imageList_menu.Images[Array.IndexOf(menu_obrazy, pozycje[i]) % imageList_menu.Images.Count];
+                    miejsca[i].Image = imageList_menu.Images[Array.IndexOf(menu_obrazy, pozycje[i])];
                 else
                     miejsca[i].Image = imageList_nieaktywne.Images[i];
             }
@@ -160,16 +160,16 @@ namespace MapViewer
             if (tworz_dialog("Opcje", "OK", "Anuluj", panele[0], panele[1], panele[2], panele[3], panele[4], oszczedzanie,
                     opis_odleglosci, odleglosc, z_dzwiekiem, opis_glosnosci, glosnosc_pole).ShowDialog() != DialogResult.OK) return;
 
-            info_polozenie.Visible = info_polozenie_v = panele[0].Checked;
-            info_predkosc.Visible = info_predkosc_v = panele[1].Checked;
-            info_wysokosc.Visible = info_wysokosc_v = panele[2].Checked;
-            info_satelity.Visible = info_satelity_v = panele[3].Checked;
-            info_czas.Visible = info_czas_v = panele[4].Checked;
+            info_polozenie_v = panele[0].Checked;
+            info_predkosc_v = panele[1].Checked;
+            info_wysokosc_v = panele[2].Checked;
+            info_satelity_v = panele[3].Checked;
+            info_czas_v = panele[4].Checked;
             energia = oszczedzanie.SelectedIndex;
             odleglosc_do_sciezki = (double)odleglosc.Value;
             dzwiek = z_dzwiekiem.Checked;
             glosnosc = (int)glosnosc_pole.Value;
-            ustaw_panele_info();
+            pokaz_panele_info();
         }
 
         private void menuItem_o_programie_Click(object sender, EventArgs e)
