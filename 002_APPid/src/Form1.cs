@@ -235,7 +235,8 @@ namespace APP_id
             this.skasuj_plik(plik);
 
             string tekst = GetDeviceID();
-            this.utworz_zapisz(plik, tekst);
+            if (this.utworz_zapisz(plik, tekst) == 0)
+                MessageBox.Show("Nie można zapisać pliku " + plik, "PPC data");
         }
 
         private void Form1_Load(object sender, EventArgs e)

@@ -73,6 +73,22 @@ namespace MapViewer.Tests
         }
 
         [Fact]
+        public void WiarygodnoscOdczytuWzgledemPoprzedniego()
+        {
+            // odczyty co 0,2 s co ok. 11 m, na koncu skok o trzy takie odcinki
+            var k = new gps.c_kat_predkosc();
+            double[] szer = { 52.0, 52.0001, 52.0002, 52.0003, 52.0006 };
+            var wyniki = new bool[szer.Length];
+            for (int i = 0; i < szer.Length; i++)
+            {
+                if (i > 0) Thread.Sleep(200);
+                k.sprawdz_odczyt(szer[i], 21.0);
+                wyniki[i] = k.odczyt_prawidlowy;
+            }
+            Assert.Equal(new[] { false, false, true, true, false }, wyniki);
+        }
+
+        [Fact]
         public void ZasadyOdczytuGga()
         {
             var o = new gps.c_odczyt_gps();

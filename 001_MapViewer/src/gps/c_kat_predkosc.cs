@@ -24,7 +24,7 @@ namespace gps
         private int ostatni_odczyt;
         private int liczba_odczytow;
         private double[] predkosci_ostatnich = new double[liczba_pomiarow];
-        private DateTime ostatni_czas = DateTime.Now;
+        private DateTime ostatni_czas = DateTime.UtcNow;
 
         private double szer_ost;
         private double dl_ost;
@@ -47,7 +47,7 @@ namespace gps
 
         public void sprawdz_odczyt(double szerokosc, double dlugosc) {
 
-            DateTime teraz = DateTime.Now;
+            DateTime teraz = DateTime.UtcNow;
             TimeSpan val = teraz - ostatni_czas;
             double min_odstep = val.TotalSeconds;
             double obecna_predkosc = 0;
@@ -56,7 +56,7 @@ namespace gps
             int i;
             bool wartosc = false;
 
-            // A gap of more than 65 s clears the speed history.
+            // A gap of more than 65 s since the previous fix clears the speed history.
             if (min_odstep > 65) { ostatni_odczyt = 0;
                                    liczba_odczytow = 0;
                                    ostatni_czas = teraz;
@@ -81,13 +81,14 @@ namespace gps
             if (liczba_odczytow < liczba_pomiarow)
                 liczba_odczytow++;
 
+            // The speed is written before the index advances, so slots 0..liczba_odczytow-1
+            // hold the last liczba_pomiarow speeds.
+            predkosci_ostatnich[ostatni_odczyt] = obecna_predkosc;
             ostatni_odczyt++;
             ostatni_odczyt %= liczba_pomiarow;
             szer_ost = szerokosc;
             dl_ost = dlugosc;
-            // The index advances before the write, so the ring buffer holds the last
-            // liczba_pomiarow speeds.
-            predkosci_ostatnich[ostatni_odczyt] = obecna_predkosc;
+            ostatni_czas = teraz;
             odczyt_prawidlowy = wartosc;
         }
 
@@ -256,9 +257,9 @@ namespace gps
         {
             int i;
 
-            DateTime val1 = DateTime.Now;
+            DateTime val1 = DateTime.UtcNow;
 
-            double czas = val1.Day * 24*3600 +  val1.Hour * 3600 + val1.Minute*60 + val1.Second + val1.Millisecond/1000.0;
+            double czas = val1.Ticks / (double)TimeSpan.TicksPerSecond;
 
             double odstep_czasu = czas - z_czas;
             
@@ -277,6 +278,7 @@ namespace gps
                     t_predkosc[i] = t_predkosc[i - 1];
                 }
 
+                if (z_czas == 0) { z_szerokosc = szerokosc; z_dlugosc = dlugosc; } // pierwszy odczyt
                 double droga_przejechana = licz_odleglosc(z_szerokosc, z_dlugosc, szerokosc, dlugosc);
                
                 
