@@ -22,7 +22,7 @@ namespace MapViewer.Tests
         {
             string bin = Path.GetDirectoryName(typeof(StartTesty).Assembly.Location);
             string konf = new DirectoryInfo(bin).Parent.Name;
-            string zrodlo = Path.GetFullPath(Path.Combine(bin, "../../../../../002_APPid/bin", konf, "net48"));
+            string zrodlo = Path.GetFullPath(Path.Combine(bin, "../../../../../APPid/bin", konf, "net48"));
             string kat = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(kat);
             foreach (string f in new[] { "APPid.exe", "libcoredll.so" }) File.Copy(Path.Combine(zrodlo, f), Path.Combine(kat, f));
