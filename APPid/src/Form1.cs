@@ -94,7 +94,7 @@ namespace APP_id
             }
             catch (Exception exc)
             {
-                MessageBox.Show(exc.Message.ToString());
+                MessageBox.Show(exc.Message);
             }
         }
 
