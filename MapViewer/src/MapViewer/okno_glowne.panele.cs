@@ -137,9 +137,7 @@ namespace MapViewer
 
             int x1, y1;
 
-            Point a = obiekt.Location;
-
-            x1 = a.X + (x - obiekt.p_x);
+            x1 = obiekt.Location.X + (x - obiekt.p_x);
             y1 = obiekt.Location.Y + (y - obiekt.p_y);
 
             obiekt.Location = new Point(x1, y1);
@@ -225,9 +223,7 @@ namespace MapViewer
 
             int x1, y1;
 
-            Point a = pictureBox_skala.Location;
-
-            x1 = a.X + (e.X - skala_x);
+            x1 = pictureBox_skala.Location.X + (e.X - skala_x);
 
             y1 = pictureBox_skala.Location.Y + (e.Y - skala_y);
 

@@ -16,7 +16,7 @@ namespace gps
         private double suma_predkosci;
         public int liczba_sumy_predkosci;
 
-        //sprawdzanie wiarygodnoœci odczytów gps
+        //sprawdzanie wiarygodności odczytów gps
 
         private int liczba_danych = 3;
         private double wsp = 0.638671875;
@@ -48,8 +48,7 @@ namespace gps
         public void sprawdz_odczyt(double szerokosc, double dlugosc) {
 
             DateTime teraz = DateTime.UtcNow;
-            TimeSpan val = teraz - ostatni_czas;
-            double min_odstep = val.TotalSeconds;
+            double odstep_czasu = (teraz - ostatni_czas).TotalSeconds;
             double obecna_predkosc = 0;
             double odleglosc;
             double srednia_predkosc = 0;
@@ -57,14 +56,14 @@ namespace gps
             bool wartosc = false;
 
             // A gap of more than 65 s since the previous fix clears the speed history.
-            if (min_odstep > 65) { ostatni_odczyt = 0;
-                                   liczba_odczytow = 0;
-                                   ostatni_czas = teraz;
+            if (odstep_czasu > 65) { ostatni_odczyt = 0;
+                                     liczba_odczytow = 0;
+                                     ostatni_czas = teraz;
             }
             if (liczba_odczytow > 0)
             {
                 odleglosc = licz_odleglosc(szerokosc, dlugosc, szer_ost, dl_ost);
-                obecna_predkosc = odleglosc / min_odstep;
+                obecna_predkosc = odleglosc / odstep_czasu;
                 srednia_predkosc = 0;
 
                 for (i = 0; i < liczba_odczytow; i++)
@@ -257,9 +256,7 @@ namespace gps
         {
             int i;
 
-            DateTime val1 = DateTime.UtcNow;
-
-            double czas = val1.Ticks / (double)TimeSpan.TicksPerSecond;
+            double czas = DateTime.UtcNow.Ticks / (double)TimeSpan.TicksPerSecond;
 
             double odstep_czasu = czas - z_czas;
             
@@ -309,9 +306,9 @@ namespace gps
 
                 // The oldest and middle headings are blended first, and that result is then
                 // blended with the newest one, with 2/3 weight on the later value each time.
-                double uœredniKat = sredni_kat(t_kat[2], t_kat[1], 0.666666);
-                uœredniKat = sredni_kat(uœredniKat, t_kat[0], 0.666666);
-                z_kat = uœredniKat;
+                double uśredniKat = sredni_kat(t_kat[2], t_kat[1], 0.666666);
+                uśredniKat = sredni_kat(uśredniKat, t_kat[0], 0.666666);
+                z_kat = uśredniKat;
                 
                 z_szerokosc = szerokosc;
                 z_dlugosc = dlugosc;
